@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class DeleteAll : MonoBehaviour {
+
+	void Start () {
+		PlayerPrefs.DeleteAll ();	
+	}
+}
