@@ -20,7 +20,7 @@ public class TutoManager : MonoBehaviour {
 		yield return new WaitForSeconds(4.0f);
 		for(int i = 0; i < tutoSeq.Length; i++){
 			tutoSeq[i].SetActive(true);
-			tutoSeq[i].GetComponent <Animator> ().CrossFade("tuto" + i+1 , 0.1f);
+			tutoSeq[i].GetComponent <Animator> ().CrossFade("tuto" + (i + 1), 0.1f);
 			yield return new WaitForSeconds(4.0f);
 			tutoSeq[i].SetActive(false);
 		}
