@@ -103,7 +103,7 @@ namespace UnityEngine {
 			}
 		}
 
-		// A new scene: no objects, prefs or time carried over.
+		// A fresh start for each test: no objects, saved prefs, loaded scene or time left from before.
 		public static void Clear () {
 			GameObject.all.Clear ();
 			behaviours.Clear ();
