@@ -84,7 +84,7 @@ public class AdManagerScript : MonoBehaviour {
 		string baseUrl = "http://twitter.com/intent/tweet";
 
 		// Open URL in browser
-		Application.OpenURL (baseUrl + "?text=" + WWW.EscapeURL ("I love playing @RenreDex #RealRacingInCar. Download Now https://download.example/game" + System.DateTime.Now.ToString ("yyyy/MM/dd hh:mm:ss")));
+		Application.OpenURL (baseUrl + "?text=" + WWW.EscapeURL ("I love playing @RenreDex #RealRacingInCar. Download Now https://download.example/game " + System.DateTime.Now.ToString ("yyyy/MM/dd hh:mm:ss")));
 		
 		if (sfxObj) {
 			SFXManager.instance.PlayCoinsSound();

@@ -178,6 +178,7 @@ public class JobTests {
 		Assert.Equal (550, PlayerPrefs.GetInt ("PREFS_TOT_COINS"));
 		Assert.DoesNotContain ("plays", log.ToString ());
 		Assert.StartsWith ("OpenURL http://twitter.com/intent/tweet?text=I+love+playing+%40", log.ToString ());
+		Assert.Contains ("%2Fgame+", log.ToString ());
 	}
 
 	[Fact]
