@@ -13,6 +13,9 @@ public class BGMManager : MonoBehaviour {
 	void Awake(){
 		if (instance == null) {
 			instance = this;
+		} else {
+			Destroy (gameObject);
+			return;
 		}
 		DontDestroyOnLoad (this);
 		myVol = PlayerPrefs.GetFloat ("PREFS_BGM_VOL", 1.0f);	

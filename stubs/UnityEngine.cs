@@ -6,13 +6,19 @@ using System.Collections.Generic;
 using System.Reflection;
 
 namespace UnityEngine {
+	#pragma warning disable 660, 661
 	public class Object {
 		public string name;
 		internal bool destroyed;
 
 		internal virtual bool alive { get { return !destroyed; } }
 
-		public static implicit operator bool (Object o) { return o != null && o.alive; }
+		public static implicit operator bool (Object o) { return (object)o != null && o.alive; }
+
+		// As in Unity, a destroyed object compares equal to null.
+		public static bool operator == (Object a, Object b) { return (object)a == (object)b || !a && !b; }
+
+		public static bool operator != (Object a, Object b) { return !(a == b); }
 
 		public static void Destroy (Object o) { o.destroyed = true; }
 
@@ -103,8 +109,10 @@ namespace UnityEngine {
 			}
 		}
 
-		// A fresh start for each test: no objects, saved prefs, loaded scene or time left from before.
+		// A fresh start for each test: the objects left from before are destroyed, and no saved prefs,
+		// loaded scene or time is left.
 		public static void Clear () {
+			foreach (GameObject g in GameObject.all) g.destroyed = true;
 			GameObject.all.Clear ();
 			behaviours.Clear ();
 			routines.Clear ();

@@ -76,6 +76,11 @@ public class JobTests {
 		PlayerPrefs.SetInt (GameData.PREFS_MUSIC_STATE, 0);
 		bgm.PlayHomeLoop ();
 		Assert.False (source.isPlaying);
+		GameObject again = new GameObject ("music");
+		again.AddComponent<AudioSource> ();
+		again.AddComponent<BGMManager> ();
+		Assert.False (again);
+		Assert.Same (bgm, BGMManager.instance);
 	}
 
 	[Fact]
