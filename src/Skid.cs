@@ -11,7 +11,7 @@ public class Skid : MonoBehaviour {
 	}
 
 	void Update () {
-		transform.Translate(-Vector3.forward * gameManager.speed * Time.fixedDeltaTime * gameManager.accelFactor);
+		transform.Translate(-Vector3.forward * gameManager.speed * Time.deltaTime * gameManager.accelFactor);
 	}
 
 	private IEnumerator AutoDestroy(){

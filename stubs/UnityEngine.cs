@@ -168,7 +168,7 @@ namespace UnityEngine {
 	}
 
 	public static class Time {
-		public static float time, deltaTime, timeScale = 1, fixedDeltaTime = 0.02f;
+		public static float time, deltaTime, timeScale = 1;
 	}
 
 	public class WaitForSeconds {
