@@ -37,7 +37,7 @@ public class AdManagerScript : MonoBehaviour {
 		if (Advertisement.IsReady ()) {
 			ShowOptions options = new ShowOptions ();
 			options.resultCallback = delegate(ShowResult result){
-				if (result.ToString().Equals("Finished")) {
+				if (result == ShowResult.Finished) {
 					Time.timeScale = 1.0f;
 					GameObject.FindGameObjectWithTag("EnviM").GetComponent <EnviSelManager>().UpdateCoins(500);
 				}
