@@ -6,11 +6,11 @@ using Xunit;
 
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
-// One test a job: each builds its scene's objects, plays frames and reads what the game leaves.
-public class JobTests {
+// Each test builds its scene's objects, plays frames and reads what the game leaves.
+public class GameTests {
 	StringWriter log = new StringWriter ();
 
-	public JobTests () {
+	public GameTests () {
 		Engine.Clear ();
 		Console.SetOut (log);
 	}
